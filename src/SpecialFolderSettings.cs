@@ -9,6 +9,7 @@ namespace WellaTec.EnviromentUtility
         /// <summary>
         /// Each member name is read as a registry value name, so renaming a member changes which
         /// value is looked up.
+        /// Startmenu alone is read as "Start Menu", the value's name with its space.
         /// </summary>
         Desktop = 0,
         Fonts = 1, 
@@ -47,12 +48,15 @@ namespace WellaTec.EnviromentUtility
 
             while (s.IndexOf(@"\") != -1)
             {
+                RegistryKey parent = key;
                 key = key.OpenSubKey(s.Substring(0, s.IndexOf(@"\")));
+                parent.Close();
                 s = s.Remove(0, s.IndexOf(@"\") + 1);
             }
 
             // Registry value names are case-insensitive, so "Sendto" also matches "SendTo".
-            object o = key.GetValue(specialFolder.ToString());
+            object o = key.GetValue(specialFolder == SpecialFolders.Startmenu ? "Start Menu" : specialFolder.ToString());
+            key.Close();
 
             if (o == null)
                 return "";

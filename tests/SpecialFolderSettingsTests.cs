@@ -13,11 +13,13 @@ namespace WellaTec.EnviromentUtility.Tests
             {
                 key.SetValue("Desktop", "/home/u/Desktop");
                 key.SetValue("Sendto", "/home/u/SendTo");
+                key.SetValue("Start Menu", "/home/u/Start Menu");
                 key.DeleteValue("Cache", false);
             }
 
             Assert.Equal("/home/u/Desktop", settings.GetSpecialFolerPath(SpecialFolders.Desktop));
             Assert.Equal("/home/u/SendTo", settings.GetSpecialFolerPath(SpecialFolders.Sendto));
+            Assert.Equal("/home/u/Start Menu", settings.GetSpecialFolerPath(SpecialFolders.Startmenu));
             Assert.Equal("", settings.GetSpecialFolerPath(SpecialFolders.Cache));
         }
     }
